@@ -123,6 +123,9 @@ namespace QuadeTra {
                 // Run blocks until the splash form closes, and only then does a second message
                 // loop open the main form.
                 Application.Run(splashScreen);
+                // The splash loop takes the UI synchronization context with it when it ends;
+                // without it, awaits in the main loop's handlers resume on a pool thread.
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Application.Run(mainForm);
             } catch (System.Exception ex) {
                 // Whatever escapes the argument handling, the form construction or either message
