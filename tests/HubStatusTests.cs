@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using QuadeTra;
 using Xunit;
 
 namespace QuadeTra.Tests

@@ -2,7 +2,6 @@ using System.Globalization;
 using System.Linq;
 using System.Resources;
 using System.Threading;
-using QuadeTra;
 using Xunit;
 
 namespace QuadeTra.Tests

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using QuadeTra;
 using Xunit;
 
 namespace QuadeTra.Tests

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using QuadeTra;
 using Xunit;
 
 // The tests share the USB_DEVICES_DIR variable and the program's static state.
@@ -86,20 +85,31 @@ namespace QuadeTra.Tests
         }
 
         /// <summary>
-        /// Runs the action and closes, as a user would, every modal dialog that it opens.
+        /// Runs the action and closes, as a user would, every modal dialog that it opens; with an
+        /// answer, a dialog is answered first and closed only if it stays open.
         /// </summary>
         /// <returns>The dialogs, in the order they opened.</returns>
-        public static List<Form> Dialogs(Action action)
+        public static List<Form> Dialogs(Action action, Action<Form> answer = null)
         {
             List<Form> shown = new List<Form>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (sender, e) =>
                 {
-                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !shown.Contains(f)).ToList())
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        shown.Add(dialog);
-                        dialog.Close();
+                        if (answer != null && !shown.Contains(dialog))
+                        {
+                            answer(dialog);
+                        }
+                        else
+                        {
+                            dialog.Close();
+                        }
+                        if (!shown.Contains(dialog))
+                        {
+                            shown.Add(dialog);
+                        }
                     }
                 };
                 timer.Start();

@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
-using QuadeTra;
 using QuadeTra.Utilities;
 using Xunit;
 
@@ -44,6 +44,46 @@ namespace QuadeTra.Tests
             form.Show();
             Ui.PumpUntil(() => Get<Button>("btnUpdate").Enabled);
             Assert.Equal(Path.GetFileName(Program.sketchPath), Get<Label>("txtSketchPath").Text);
+        }
+
+        /// <summary>
+        /// Types the file's path into the file dialog and clicks Open.
+        /// </summary>
+        private void Browse(string file)
+        {
+            Ui.Dialogs(() => Ui.Click(form, "btnBrowse_Click"), dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void BrowseTakesOnlyHubFiles()
+        {
+            string commandLine = Program.sketchPath;
+            string other = Path.ChangeExtension(commandLine, ".txt");
+            string chosen = Path.ChangeExtension(commandLine, ".2.HUB");
+            File.WriteAllText(other, "");
+            File.WriteAllText(chosen, "");
+            try
+            {
+                usb.Plug();
+                Open();
+
+                Browse(other);
+                Assert.Equal(commandLine, Program.sketchPath);
+                Browse(chosen);
+                Assert.Equal(chosen, Program.sketchPath);
+                Assert.Equal("  " + Path.GetFileName(chosen), Get<Label>("txtSketchPath").Text);
+                Assert.True(Get<Button>("btnUpdate").Enabled);
+            }
+            finally
+            {
+                File.Delete(other);
+                File.Delete(chosen);
+                Program.sketchPath = commandLine;
+            }
         }
 
         [Fact]
