@@ -58,8 +58,8 @@ namespace QuadeTra {
         /// matched.
         /// </summary>
         private static bool AlreadyRunning() {
-            System.Diagnostics.Process[] procByName = System.Diagnostics.Process.GetProcesses();
             System.Diagnostics.Process proc = System.Diagnostics.Process.GetCurrentProcess();
+            System.Diagnostics.Process[] procByName = System.Diagnostics.Process.GetProcessesByName(proc.ProcessName);
             log.Debug("Current proccess: " + proc.ProcessName);
             foreach (System.Diagnostics.Process erProc in procByName) {
                 // The Id test keeps this process from matching itself.

@@ -46,6 +46,37 @@ namespace QuadeTra.Tests
         }
 
         [Fact]
+        public void NoOtherCopyIsFoundWhileOtherProcessesStartAndEnd()
+        {
+            MethodInfo alreadyRunning = typeof(Program).GetMethod("AlreadyRunning", BindingFlags.NonPublic | BindingFlags.Static);
+            bool done = false;
+            Thread churn = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    using (Process shell = Process.Start(new ProcessStartInfo("sh", "-c 'while :; do true; done'") { UseShellExecute = false }))
+                    {
+                        Process.GetProcessById(shell.Id).Kill();
+                        shell.WaitForExit();
+                    }
+                }
+            });
+            churn.Start();
+            try
+            {
+                for (int i = 0; i < 300; i++)
+                {
+                    Assert.False((bool)alreadyRunning.Invoke(null, null));
+                }
+            }
+            finally
+            {
+                Volatile.Write(ref done, true);
+                churn.Join();
+            }
+        }
+
+        [Fact]
         public void SecondCopyExitsAtOnce()
         {
             // Started as stubs/start.sh starts the program.
@@ -59,6 +90,7 @@ namespace QuadeTra.Tests
                     using (Process second = Process.Start(start))
                     {
                         Assert.True(second.WaitForExit(10000));
+                        Assert.Equal(0, second.ExitCode);
                     }
                     Assert.False(first.HasExited);
                 }
