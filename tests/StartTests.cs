@@ -56,7 +56,7 @@ namespace QuadeTra.Tests
                 {
                     using (Process shell = Process.Start(new ProcessStartInfo("sh", "-c 'while :; do true; done'") { UseShellExecute = false }))
                     {
-                        Process.GetProcessById(shell.Id).Kill();
+                        shell.Kill();
                         shell.WaitForExit();
                     }
                 }
