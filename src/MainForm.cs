@@ -18,6 +18,9 @@ namespace QuadeTra
         private static readonly ILog log = LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
         private bool hubConnected;
+        // Lets one hub re-check at a time read and show its result, so the last one shown is the
+        // last one read.
+        private readonly object hubCheck = new object();
 
         [DllImport("Kernel32.dll", EntryPoint = "GetUserDefaultUILanguage", CharSet = CharSet.Auto)]
         private static extern ushort GetUserDefaultUILanguage();
@@ -47,9 +50,11 @@ namespace QuadeTra
                         // rather than taken from the event.
                         Thread thread = new Thread(() =>
                         {
-
-                            hubConnected = Program.usbWatcher.isTIHubConnected();
-                            HubWatcher();
+                            lock (hubCheck)
+                            {
+                                hubConnected = Program.usbWatcher.isTIHubConnected();
+                                HubWatcher();
+                            }
                         });
                         thread.Start();
                         break;
@@ -58,8 +63,11 @@ namespace QuadeTra
                         // re-queried after any device is unplugged.
                         thread = new Thread(() =>
                         {
-                            hubConnected = Program.usbWatcher.isTIHubConnected();
-                            HubWatcher();
+                            lock (hubCheck)
+                            {
+                                hubConnected = Program.usbWatcher.isTIHubConnected();
+                                HubWatcher();
+                            }
                         });
                         thread.Start();
                         break;
@@ -162,6 +170,7 @@ namespace QuadeTra
                 log.Error("Trying to launch HubNotConnecting dialog.");
                 HubNotConnecting dialog = new HubNotConnecting();
                 dialog.ShowDialog();
+                dialog.Dispose();
 
             }
             catch (Exception ex)
@@ -169,6 +178,7 @@ namespace QuadeTra
                 log.Error("Error opening dialog.");
                 ModalErrorDialog modalError = new ModalErrorDialog(ex.Message);
                 modalError.ShowDialog();
+                modalError.Dispose();
             }
         }
 
@@ -194,6 +204,7 @@ namespace QuadeTra
                 log.Debug("About dialog called.");
                 About aboutDialog = new About();
                 aboutDialog.ShowDialog();
+                aboutDialog.Dispose();
             }
             catch (Exception ex)
             {

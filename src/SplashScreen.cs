@@ -168,6 +168,10 @@ namespace QuadeTra
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                t.Dispose();
+            }
             base.Dispose(disposing);
         }
 

@@ -20,6 +20,9 @@ namespace QuadeTra
         private static readonly String myDocsFolder;
         private Boolean isUpdating;
         private Boolean hubConnected;
+        // Lets one hub re-check at a time read and show its result, so the last one shown is the
+        // last one read.
+        private readonly Object hubCheck = new Object();
 
         //Determines the desired interface language. 
         [DllImport("Kernel32.dll", CharSet = CharSet.Auto)]
@@ -173,6 +176,15 @@ namespace QuadeTra
             catch (Exception ex)
             {
                 log.Error("BrowseSketch: " + ex.Message);
+                updUI_picProgressLoading("error");
+                updUI_lblUpdStatus("", false);
+                updUI_lblUpdDesc(Program.strings["LblWarning_furtherInstruct"].ToString(), false);
+                updUI_txtSketchPath(true);
+                btnBrowse.Enabled = true;
+                updUI_lnkDownload(true);
+                btnBack.Enabled = true;
+                HubWatcher();
+                Cursor = Cursors.Default;
                 ModalErrorDialog err_dlg = new ModalErrorDialog(ex.Message);
                 err_dlg.ShowDialog();
             }
@@ -288,8 +300,11 @@ namespace QuadeTra
                         Thread CheckDevicePresent = new Thread(new ThreadStart(
                             () =>
                             {
-                                hubConnected = Program.usbWatcher.isTIHubConnected();
-                                HubWatcher();
+                                lock (hubCheck)
+                                {
+                                    hubConnected = Program.usbWatcher.isTIHubConnected();
+                                    HubWatcher();
+                                }
                             }
                         ));
                         CheckDevicePresent.Start();
@@ -301,8 +316,11 @@ namespace QuadeTra
                         Thread CheckDevicePresent2 = new Thread(new ThreadStart(
                             () =>
                             {
-                                hubConnected = Program.usbWatcher.isTIHubConnected();
-                                HubWatcher();
+                                lock (hubCheck)
+                                {
+                                    hubConnected = Program.usbWatcher.isTIHubConnected();
+                                    HubWatcher();
+                                }
                             }
                         ));
                         CheckDevicePresent2.Start();
@@ -339,10 +357,10 @@ namespace QuadeTra
                 Invoke(new MethodInvoker(() =>
                 {
                     // SafeFileName is empty until a file was picked or restored in
-                    // UpdateSketch_Shown.
+                    // UpdateSketch_Shown. Update stays disabled while a flash runs.
                     if (!ofdSketch.SafeFileName.Equals(""))
                     {
-                        btnUpdate.Enabled = true;
+                        btnUpdate.Enabled = !isUpdating;
                         btnUpdate.Focus();                        
                     }
                     else
@@ -385,6 +403,7 @@ namespace QuadeTra
                 log.Debug("About dialog called.");
                 About dlgAbout = new About();
                 dlgAbout.ShowDialog();
+                dlgAbout.Dispose();
             }
             catch (Exception ex)
             {

@@ -95,6 +95,9 @@ namespace QuadeTra.Tests
             Ui.Click(form, "btnUpdate_Click");
             Assert.False(Get<Button>("btnBack").Enabled);
             Assert.Equal(Program.strings["LblStatus_updating"], Get<Label>("lblHubUpdated").Text);
+            // As the re-check after a USB device change does, with the hub still there.
+            form.HubWatcher();
+            Assert.False(Get<Button>("btnUpdate").Enabled);
             Ui.PumpUntil(() => Get<Button>("btnBack").Enabled);
 
             Assert.Equal(image, File.ReadAllBytes(Path.Combine(hub, "flash")));
@@ -157,7 +160,7 @@ namespace QuadeTra.Tests
         }
 
         [Fact]
-        public void RunDSLITEScriptGivesMinusOneWithoutTheTool()
+        public void RunDSLITEScriptGivesTheToolsExitCode()
         {
             string tool = Path.Combine(Application.StartupPath, "uniflash/ccs_base/DebugServer/bin/DSLite.exe");
             // Copied aside first, so that a run cut short leaves the tool for the next build to restore.
@@ -169,9 +172,17 @@ namespace QuadeTra.Tests
                 System.Threading.Tasks.Task<int> run = new Executors().runDSLITEScript(Program.sketchPath);
                 Ui.PumpUntil(() => run.IsCompleted);
                 Assert.Equal(-1, run.Result);
+
+                // A tool that fills the error pipe before it ends.
+                File.WriteAllText(tool, "#!/bin/sh\nhead -c 200000 /dev/zero | tr '\\0' x >&2\nexit 3\n");
+                System.Diagnostics.Process.Start("chmod", "+x " + tool).WaitForExit();
+                run = new Executors().runDSLITEScript(Program.sketchPath);
+                Ui.PumpUntil(() => run.IsCompleted);
+                Assert.Equal(3, run.Result);
             }
             finally
             {
+                File.Delete(tool);
                 File.Move(tool + ".away", tool);
             }
         }

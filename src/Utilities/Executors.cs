@@ -62,18 +62,22 @@ namespace QuadeTra.Utilities
                 }
                 catch (Exception)
                 {
+                    pProcess.Dispose();
                     return -1;
                 }
                 // ReadToEnd returns only once the tool closes the stream, so this waits for the
-                // whole flash.
+                // whole flash. The error stream is read meanwhile, so that a full error pipe
+                // cannot block the tool.
+                Task<String> errorRead = pProcess.StandardError.ReadToEndAsync();
                 String logOuput = pProcess.StandardOutput.ReadToEnd();
                 log.Info(logOuput);
 
-                String logError = pProcess.StandardError.ReadToEnd();
+                String logError = errorRead.Result;
                 log.Error(logError);
 
                 pProcess.WaitForExit();
                 int value = pProcess.ExitCode;
+                pProcess.Dispose();
                 log.Info("Result from script:" + value);
 
                 return value;
