@@ -289,14 +289,13 @@ namespace QuadeTra
             // Default processing runs first; the check below only adds behaviour.
             base.WndProc(ref m);
 
-            if (m.Msg == 0x0219) // WM_DEVICECHANGE
+            if (m.Msg == USBWatcher.WM_DEVICECHANGE)
             {
-                int wP = (int)m.WParam;
-                switch (wP)
+                switch ((int)m.WParam)
                 {
-                    // DBT_DEVICEARRIVAL. The presence check runs on a worker thread so the message
-                    // loop is not held up; HubWatcher marshals back with Invoke.
-                    case 0x8000:
+                    // The presence check runs on a worker thread so the message loop is not held
+                    // up; HubWatcher marshals back with Invoke.
+                    case USBWatcher.DBT_DEVICEARRIVAL:
                         Thread CheckDevicePresent = new Thread(new ThreadStart(
                             () =>
                             {
@@ -310,9 +309,9 @@ namespace QuadeTra
                         CheckDevicePresent.Start();
                         break;
 
-                    // DBT_DEVICEREMOVECOMPLETE. It re-checks rather than assuming the hub left,
-                    // since any USB device raises it. Other wParam values are ignored.
-                    case 0x8004:
+                    // It re-checks rather than assuming the hub left, since any USB device raises
+                    // it. Other wParam values are ignored.
+                    case USBWatcher.DBT_DEVICEREMOVECOMPLETE:
                         Thread CheckDevicePresent2 = new Thread(new ThreadStart(
                             () =>
                             {
