@@ -25,7 +25,7 @@ namespace QuadeTra.Utilities
         public async Task<int> runDSLITEScript(string sketchPath)
         {
 
-            int result = await Task.Run(() =>
+            return await Task.Run(() =>
             {
                 log.Info("Calling batch script");
                 Process pProcess = new Process();
@@ -82,8 +82,6 @@ namespace QuadeTra.Utilities
 
                 return value;
             });
-
-            return result;
         }
 
 
